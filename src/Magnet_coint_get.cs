@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// While enabled, pulls every object tagged Coin_Collect toward the Player each frame; it is
+/// switched on by the magnet pickup in RotationsActive and switches itself off later.
+/// </summary>
+public class Magnet_coint_get : MonoBehaviour
+{
+    bool Coin_catch;
+
+    // Use this for initialization
+    void Start()
+    {
+        Coin_catch = true;
+    }
+    void Disable_scripts()
+    {
+        gameObject.GetComponent<Magnet_coint_get>().enabled = false;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Coin_catch)
+
+        {
+
+            GameObject[] Coin_tag = GameObject.FindGameObjectsWithTag("Coin_Collect");
+
+            for (int i = 0; i <= Coin_tag.Length - 1; i++)
+            {
+
+                if (GameObject.FindGameObjectWithTag("Player") != null) Coin_tag[i].transform.position = Vector3.MoveTowards(Coin_tag[i].transform.position, GameObject.FindGameObjectWithTag("Player").transform.position, 10 * Time.deltaTime);
+
+            }
+
+            // Invoke is queued again on every frame while Coin_catch is true, so the script turns
+            // off about 15 seconds after the first of these calls.
+            Invoke("Disable_scripts", 15f);
+
+        }
+
+
+
+    }
+}

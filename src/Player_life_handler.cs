@@ -1,0 +1,47 @@
+using UnityEngine;
+public class Player_life_handler : MonoBehaviour
+{
+    public static Player_life_handler instance;
+
+    public GameObject[] Life_payer;
+    int lngth;
+   
+    // Use this for initialization
+    void Start()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+
+
+        lngth = Life_payer.Length;
+
+    }
+    /// <summary>
+    /// Each call removes one life: every icon is hidden, then only the first lngth minus one are
+    /// shown again. At zero, lngth goes negative and nothing is shown.
+    /// </summary>
+    public void Player_Life_Handler()
+    {
+        for (int i = 0; i < lngth; i++)
+        {
+            Life_payer[i].SetActive(false);
+        }
+
+        print("Life" + lngth);
+        lngth = lngth - 1;
+
+        for (int i = 0; i < lngth; i++)
+        {
+            Life_payer[i].SetActive(true);
+        }
+    
+    }
+       
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
