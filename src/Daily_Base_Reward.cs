@@ -46,19 +46,18 @@ public class Daily_Base_Reward : MonoBehaviour
         if (day >= 1)
         {
             print(day);
-            PlayerPrefs.SetInt("countreward", PlayerPrefs.GetInt("countreward") + 1);
-            // The timer restarts from now, so several missed days still grant one reward.
-            PlayerPrefs.SetInt("Time", (int)Network.time);
-            Reward_handler.instance.Reward_bx_on_off();
-            print("counter" + PlayerPrefs.GetInt("countreward"));
-
-            // The count cycles through four daily rewards, then the four reward icons are reset to
-            // off.
+            // After the fourth daily reward the count starts again, and the four reward icons are
+            // reset to off before the next box opens.
             if (PlayerPrefs.GetInt("countreward") >= 4)
             {
                 PlayerPrefs.SetInt("countreward", 0);
                 Rest_Days_4();
             }
+            PlayerPrefs.SetInt("countreward", PlayerPrefs.GetInt("countreward") + 1);
+            // The timer restarts from now, so several missed days still grant one reward.
+            PlayerPrefs.SetInt("Time", (int)Network.time);
+            Reward_handler.instance.Reward_bx_on_off();
+            print("counter" + PlayerPrefs.GetInt("countreward"));
         }
 
     }

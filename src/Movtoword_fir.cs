@@ -8,14 +8,12 @@ public class Movtoword_fir : MonoBehaviour {
     GameObject Rocket;
     // Use this for initialization
     void Start () {
-		
+        Rocket = gameObject;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-        // Rocket is never assigned in this class, so nothing moves unless it is set some other
-        // way.
         if (Rocket != null)
 
         {
