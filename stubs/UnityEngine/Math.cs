@@ -70,7 +70,7 @@ namespace UnityEngine
         }
 
         // Degrees, applied z, then x, then y.
-        public static Quaternion Euler(Vector3 e)
+        internal static Quaternion Euler(Vector3 e)
         {
             Func<float, float> half = d => d * (float)Math.PI / 360f;
             var qx = new Quaternion((float)Math.Sin(half(e.x)), 0, 0, (float)Math.Cos(half(e.x)));
