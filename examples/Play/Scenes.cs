@@ -34,6 +34,7 @@ public static class Scenes
         var fire = Body("Enim_fire_8", "Enim_Boss_Fire");
         fire.AddComponent<Rigidbody>();
         fire.AddComponent<FireVelocity>();
+        fire.AddComponent<Collision_Handler>();
         EngineHost.AddPrefab("Enim_fire_8", fire);
         foreach (var art in new[] { "Explosion", "Enim_Blast", "enim_blst_new", "BaseSmoke", "player_strik", "Player_bllast", "boss_partcl_blst", "coin_prefab" })
         {

@@ -187,7 +187,8 @@ namespace UnityEngine
 
         public static void MouseUp() { Input.up = true; }
 
-        // Starts clean: no objects, scenes, prefabs, timers or saved settings; the clock at 0.
+        // Starts clean: no objects, scenes, prefabs, timers or saved settings; the clock at 0. From
+        // then on the saved settings stay in memory, and their file is neither read nor written.
         public static void Reset()
         {
             objects.ToList().ForEach(DestroyNow);
@@ -198,7 +199,8 @@ namespace UnityEngine
             invokes.Clear();
             routines.Clear();
             Physics.ignored.Clear();
-            PlayerPrefs.DeleteAll();
+            PlayerPrefs.file = null;
+            PlayerPrefs.values = new Dictionary<string, int>();
             pendingScene = null;
             pendingLoad = null;
             Scene = null;

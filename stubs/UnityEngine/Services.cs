@@ -2,17 +2,45 @@
 // scene loading, with only the members that the game's scripts call.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
-    // Kept in memory for the process.
+    // Kept in a file between runs, in the user's application-data folder under the game's folder:
+    // read at the first use, written whenever a key changes; plain text, "key=value" a line.
+    // EngineHost's reset keeps them in memory from then on and leaves the file alone.
     public static class PlayerPrefs
     {
-        internal static readonly Dictionary<string, int> values = new Dictionary<string, int>();
-        public static int GetInt(string key) { return values.TryGetValue(key, out int v) ? v : 0; }
-        public static void SetInt(string key, int value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteAll() { values.Clear(); }
+        internal static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CarShooter", "PlayerPrefs.txt");
+        internal static Dictionary<string, int> values;
+
+        static Dictionary<string, int> Values
+        {
+            get
+            {
+                if (values != null) return values;
+                values = new Dictionary<string, int>();
+                if (file == null || !File.Exists(file)) return values;
+                foreach (string line in File.ReadAllLines(file))
+                {
+                    int at = line.LastIndexOf('=');
+                    if (at > 0) values[line.Substring(0, at)] = int.Parse(line.Substring(at + 1));
+                }
+                return values;
+            }
+        }
+
+        public static int GetInt(string key) { return Values.TryGetValue(key, out int v) ? v : 0; }
+        public static void SetInt(string key, int value) { Values[key] = value; Save(); }
+        public static bool HasKey(string key) { return Values.ContainsKey(key); }
+
+        static void Save()
+        {
+            if (file == null) return;
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllLines(file, values.Select(v => v.Key + "=" + v.Value));
+        }
     }
 
     // The prefabs that the host registered by name.

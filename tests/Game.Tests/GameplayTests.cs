@@ -344,7 +344,7 @@ public class GameplayTests
     }
 
     [Fact]
-    public void Bosses_fire_every_half_second_and_their_shots_fly_and_drop_off_screen_and_a_hit_is_reported()
+    public void Bosses_fire_every_half_second_and_their_shots_fly_drop_off_screen_and_cost_an_unshielded_player_a_life()
     {
         Play.Level(1);
         var gun = Play.Thing("Gun", 0, 3);
@@ -367,6 +367,13 @@ public class GameplayTests
         EngineHost.Touch(bullet, GameObject.Find("Player_1"));
         Console.SetOut(console);
         Assert.Contains("enter", printed.ToString());
+
+        Play.Seconds(6.2f);
+        var shot = EngineHost.Objects.Last(o => o.name == "Enim_fire_8(Clone)");
+        EngineHost.Touch(shot, GameObject.Find("Player_1"));
+        Step();
+        Assert.True(shot == null && GameObject.Find("Player_1") == null);
+        Assert.Equal(1, Collision_Handler.player_bult_limt);
     }
 
     [Fact]
