@@ -12,7 +12,7 @@ namespace UnityEngine
     // EngineHost's reset keeps them in memory from then on and leaves the file alone.
     public static class PlayerPrefs
     {
-        internal static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CarShooter", "PlayerPrefs.txt");
+        internal static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "CarShooter", "PlayerPrefs.txt");
         internal static Dictionary<string, int> values;
 
         static Dictionary<string, int> Values
