@@ -19,8 +19,8 @@ public class Collision_Handler : MonoBehaviour
     /// </summary>
     public static int player_bult_limt;
     /// <summary>
-    /// Static, so every boss instance shares one hit count; Start resets it to 0 whenever any
-    /// handler starts.
+    /// Static, so every boss instance shares one hit count; Start resets it to 0 when a
+    /// Big_Boss_1 starts.
     /// </summary>
     static int Boss_fire_count;
 
@@ -28,7 +28,10 @@ public class Collision_Handler : MonoBehaviour
 
     void Start()
     {
-        Boss_fire_count = 0;
+        if (this.gameObject.tag == "Big_Boss_1")
+        {
+            Boss_fire_count = 0;
+        }
 
         // The score text is refreshed from PlayerPrefs only when a player object exists in the
         // scene.
@@ -169,8 +172,9 @@ public class Collision_Handler : MonoBehaviour
             {
 
                 // While the player's health shield is off, contact kills the player's car;
-                // otherwise only this object is removed.
-                if (GameManager.instance.isHealthEnable == false)
+                // otherwise, and for the laser that has already failed the level, only this
+                // object is removed.
+                if (GameManager.instance.isHealthEnable == false && this.gameObject.tag != "Enim_Laser_fire")
                 {
                     print("###DAMAGE  ==");
                     Destroy(this.gameObject);
@@ -265,7 +269,7 @@ public class Collision_Handler : MonoBehaviour
 
     void Coin_Colllecter_Called()
     {
-        if (GameObject.Find("Level_bar").activeInHierarchy == true)
+        if (GameObject.Find("Level_bar") != null)
         {
             GameObject.Find("level_crcl").GetComponent<LevelBar>().Level_Bar_Controller();
         }
@@ -322,11 +326,12 @@ public class Collision_Handler : MonoBehaviour
     }
 
     /// <summary>
-    /// Only enemy cars advance the level bar when killed by a rocket or laser.
+    /// Only enemy cars advance the level bar when killed by a rocket or laser, and only while the
+    /// bar shows.
     /// </summary>
     void Remain_Life_bar_counter()
     {
-        if (this.gameObject.tag == "enim_car_1")
+        if (this.gameObject.tag == "enim_car_1" && GameObject.Find("level_crcl") != null)
         {
             GameObject.Find("level_crcl").GetComponent<LevelBar>().Level_Bar_Controller();
         }

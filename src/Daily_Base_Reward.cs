@@ -12,8 +12,8 @@ public class Daily_Base_Reward : MonoBehaviour
     {
         if (!PlayerPrefs.HasKey("Time"))
         {
-            // The first launch stores the current Network.time as the start of the reward period.
-            PlayerPrefs.SetInt("Time", (int)Network.time);
+            // The first launch stores the clock's seconds as the start of the reward period.
+            PlayerPrefs.SetInt("Time", (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
         }
 
         if (!PlayerPrefs.HasKey("countreward"))
@@ -38,7 +38,7 @@ public class Daily_Base_Reward : MonoBehaviour
         // The stored time is an int, so fractions of a second are dropped.
         temptime = time = PlayerPrefs.GetInt("Time");
 
-        temptime = Network.time - temptime;
+        temptime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - temptime;
 
         // Seconds to whole days: 86400 seconds gives 1 and 172799 gives 1.
         day = (int)((temptime / 60) / 60 / 24);//temptime in days 
@@ -55,7 +55,7 @@ public class Daily_Base_Reward : MonoBehaviour
             }
             PlayerPrefs.SetInt("countreward", PlayerPrefs.GetInt("countreward") + 1);
             // The timer restarts from now, so several missed days still grant one reward.
-            PlayerPrefs.SetInt("Time", (int)Network.time);
+            PlayerPrefs.SetInt("Time", (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             Reward_handler.instance.Reward_bx_on_off();
             print("counter" + PlayerPrefs.GetInt("countreward"));
         }

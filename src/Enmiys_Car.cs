@@ -47,6 +47,9 @@ public class Enmiys_Car : MonoBehaviour
             count = 1f;
             print("Level-up 35:     " + count);
         }
+        // The restore after a hurdle or oil hit subtracts newcounter, which brings back this
+        // interval.
+        newcounter = (MainManue.Sellected_Level > 30 ? 2.5f : 2f) - count;
 
        
 
@@ -366,8 +369,7 @@ public class Enmiys_Car : MonoBehaviour
     }
     void Car_genrat_Speed_normal()
     {
-        // newcounter is never assigned here, so it is 0, giving 2 s for levels 10 to 30 and 2.5 s
-        // above 30.
+        // Start set newcounter, so levels 10 and above get back their starting interval.
         if(MainManue.Sellected_Level >= 10 && MainManue.Sellected_Level <= 30) { count = 2f - newcounter; 
             print("Normall speed handle "+count); } else if(
             MainManue.Sellected_Level > 30) { count = 2.5f - newcounter;

@@ -167,6 +167,8 @@ public class LevelBar : MonoBehaviour
                 }
                 print("Level_bar    " + PlayerPrefs.GetInt("num_lock"));
                 delt();
+                // The win is handled once; the boss levels stop by hiding the bar.
+                enabled = false;
             }
 
 
@@ -175,7 +177,6 @@ public class LevelBar : MonoBehaviour
 
     /// <summary>
     /// Removes the spawner and road-arrow components so nothing new appears behind the win panel.
-    /// This also ends this frame's repeats of the unlock check.
     /// </summary>
     void delt()
     {

@@ -35,9 +35,9 @@ public class Magnet_coint_get : MonoBehaviour
 
             }
 
-            // Invoke is queued again on every frame while Coin_catch is true, so the script turns
-            // off about 15 seconds after the first of these calls.
-            Invoke("Disable_scripts", 15f);
+            // One switch-off is queued at a time, so the script turns off 15 seconds after it
+            // was switched on.
+            if (!IsInvoking("Disable_scripts")) Invoke("Disable_scripts", 15f);
 
         }
 

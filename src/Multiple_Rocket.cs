@@ -35,37 +35,35 @@ public class Multiple_Rocket : MonoBehaviour {
             if (enms.Length != 0 && rct.Length != 0)
             {
                 print("IFIF");
-                if (enms[0] != null)
+                if (enms[0] != null && rct[0] != null)
                 {
                     rct[0].transform.position = Vector3.MoveTowards(rct[0].transform.position, enms[0].transform.position, 4 * Time.deltaTime);
                 }
                 if (rct[0] != null)
                 {
                     // When the target exists, this upward step runs after the homing step, so the
-                    // rocket homes and climbs in the same frame.
+                    // rocket homes and climbs in the same frame. The second rocket does the same.
                     rct[0].transform.position = new Vector3(rct[0].transform.position.x, rct[0].transform.position.y + 4 * Time.deltaTime, rct[0].transform.position.z);
                 }
             }
-            else
+            else if (rct.Length != 0 && rct[0] != null)
             {
-                // This branch and the one for the second rocket index rct directly; they need at
-                // least one and two launchers respectively, or they throw.
                 rct[0].transform.position = new Vector3(rct[0].transform.position.x, rct[0].transform.position.y + 4 * Time.deltaTime, rct[0].transform.position.z);
             }
 
             if (enms.Length > 1 && rct.Length > 1)
             {
                 print("IFIF");
-                if (enms[1] != null)
+                if (enms[1] != null && rct[1] != null)
                 {
                     rct[1].transform.position = Vector3.MoveTowards(rct[1].transform.position, enms[1].transform.position, 4 * Time.deltaTime);
                 }
                 if (rct[1] != null)
                 {
-                    rct[1].transform.position = Vector3.MoveTowards(rct[1].transform.position, enms[1].transform.position, 4 * Time.deltaTime);
+                    rct[1].transform.position = new Vector3(rct[1].transform.position.x, rct[1].transform.position.y + 4 * Time.deltaTime, rct[1].transform.position.z);
                 }
             }
-            else
+            else if (rct.Length > 1 && rct[1] != null)
             {
                 rct[1].transform.position = new Vector3(rct[1].transform.position.x, rct[1].transform.position.y + 4 * Time.deltaTime, rct[1].transform.position.z);
             }

@@ -104,11 +104,14 @@ namespace UnityEngine
         public GameObject(string name)
         {
             this.name = name;
-            transform = (Transform)Attach(new Transform());
+            own = (Transform)Attach(new Transform());
             EngineHost.objects.Add(this);
         }
 
-        public Transform transform { get; }
+        readonly Transform own;
+
+        // As in the engine, a destroyed object can't be used any more.
+        public Transform transform { get { return destroyed ? throw new MissingReferenceException(name) : own; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && !destroyed && ((object)transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
@@ -177,8 +180,14 @@ namespace UnityEngine
 
         // Calls the named method after that many seconds of scaled time.
         public void Invoke(string methodName, float time) { EngineHost.invokes.Add(new EngineHost.Timer(this, methodName, Time.time + time)); }
+        public bool IsInvoking(string methodName) { return EngineHost.invokes.Any(t => (object)t.owner == this && t.method == methodName); }
 
         public void StartCoroutine(IEnumerator routine) { EngineHost.StartCoroutine(this, routine); }
+    }
+
+    class MissingReferenceException : Exception
+    {
+        internal MissingReferenceException(string name) : base(name + " has been destroyed but is still used.") { }
     }
 
     public class WaitForSeconds

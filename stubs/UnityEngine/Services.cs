@@ -49,12 +49,6 @@ namespace UnityEngine
         public static Object Load(string path) { return EngineHost.prefabs.TryGetValue(path, out var prefab) ? prefab : null; }
     }
 
-    public static class Network
-    {
-        // Seconds of the system clock.
-        public static double time { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0; } }
-    }
-
     public class AsyncOperation
     {
         public float progress { get; internal set; }

@@ -110,6 +110,13 @@ public class GameplayTests
         EngineHost.Touch(GameObject.Find("Player_1"), Play.Thing("Road_Oil", 0, -3));
         Assert.True(road.speed > 0.5f);
         Assert.Equal(1f, traffic.count);
+
+        // From level 11 on the burst ends at the level's own interval.
+        Play.Level(12);
+        traffic = Play.Script<Enmiys_Car>("enimeys_Car_items");
+        EngineHost.Touch(GameObject.Find("Player_1"), Play.Thing("Road_hurdels", 0, -3));
+        Play.Seconds(5.1f);
+        Assert.Equal(1f, traffic.count);
     }
 
     [Fact]
@@ -145,6 +152,16 @@ public class GameplayTests
         Play.Seconds(2);
         Assert.True(Play.Shows("Player_1"));
         Assert.True(Manager.isHealthEnable);
+
+        // An enemy laser fails the level at once: no life is counted and no car comes back.
+        Play.Seconds(7.1f);
+        var laser = Play.Thing("Enim_Laser_fire", 0, 0);
+        laser.AddComponent<Collision_Handler>();
+        EngineHost.Touch(laser, GameObject.Find("Player_1"));
+        Play.Seconds(3.1f);
+        Assert.True(Play.Shows("Level_Failed"));
+        Assert.Equal(1, Collision_Handler.player_bult_limt);
+        Assert.False(Play.Shows("Player_1"));
     }
 
     [Fact]
@@ -178,7 +195,13 @@ public class GameplayTests
         var bar = Play.Script<LevelBar>("level_crcl");
         bar.Fill_Speed = 5;
         bar.Level_Bar_Controller();
+        var printed = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(printed);
         Step();
+        Step();
+        Console.SetOut(console);
+        Assert.Equal(1, printed.ToString().Split("delleted data").Length - 1);
         Assert.True(Play.Shows("Level_Comp"));
         Assert.Equal(2, PlayerPrefs.GetInt("num_lock"));
         Manager.Next_level();
@@ -221,6 +244,7 @@ public class GameplayTests
         for (int i = 0; i < 19; i++) EngineHost.Touch(Play.Shot(), boss);
         Assert.Equal(0.62f, Play.Script<Image>("Fillar").fillAmount, 3);
         Assert.False(Play.Shows("Level_Comp"));
+        Play.Seconds(0.6f);
         EngineHost.Touch(Play.Shot(), boss);
         Assert.True(Play.Shows("Level_Comp"));
         Step();
@@ -328,14 +352,27 @@ public class GameplayTests
         float[] far = { Distance(rockets[0], cars[0]), Distance(rockets[1], cars[1]) };
         new GameObject("Launcher").AddComponent<Multiple_Rocket>();
         Play.Seconds(0.5f);
-        Assert.True(Distance(rockets[0], cars[0]) < far[0]);
-        Assert.Equal(far[1] - 4, Distance(rockets[1], cars[1]), 2);
+        Assert.True(Distance(rockets[0], cars[0]) < far[0] && Distance(rockets[1], cars[1]) < far[1]);
 
+        // The first rocket and the second target gone: the second rocket climbs, and a launcher
+        // that finds one rocket steers it, all without an error.
+        var printed = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(printed);
         var wall = Play.Thing("Wall", 0, 0);
         wall.AddComponent<DestroyRocket>();
         EngineHost.Touch(wall, rockets[0]);
+        UnityEngine.Object.Destroy(cars[1]);
         Step();
         Assert.True(rockets[0] == null);
+        var at = rockets[1].transform.position;
+        Step();
+        Assert.Equal(at.x, rockets[1].transform.position.x);
+        Assert.Equal(at.y + 4 * Play.Frame, rockets[1].transform.position.y, 4);
+        new GameObject("Launcher").AddComponent<Multiple_Rocket>();
+        Step();
+        Console.SetOut(console);
+        Assert.DoesNotContain("Exception", printed.ToString());
 
         var charge = new GameObject("Rocket_btn").AddComponent<Rocket_Lazer_delay_enable>();
         charge.filling_rocket = charge.gameObject.AddComponent<Image>();

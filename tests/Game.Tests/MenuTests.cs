@@ -170,7 +170,7 @@ public class MenuTests
     [Fact]
     public void A_day_later_a_reward_box_opens_spills_coins_and_the_claim_pays()
     {
-        Play.Menu(() => PlayerPrefs.SetInt("Time", (int)Network.time - 86400));
+        Play.Menu(() => PlayerPrefs.SetInt("Time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 86400));
         Assert.Equal(1, PlayerPrefs.GetInt("countreward"));
         Assert.True(Play.Script<Image>("reward_on_1").enabled);
         Assert.False(Play.Script<Image>("reward_off_1").enabled);
@@ -185,10 +185,10 @@ public class MenuTests
     [Fact]
     public void The_daily_reward_counts_whole_days_and_starts_again_after_day_4()
     {
-        Play.Menu(() => { PlayerPrefs.SetInt("Time", (int)Network.time - 86000); PlayerPrefs.SetInt("countreward", 3); });
+        Play.Menu(() => { PlayerPrefs.SetInt("Time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 86000); PlayerPrefs.SetInt("countreward", 3); });
         Assert.Equal(3, PlayerPrefs.GetInt("countreward"));
 
-        PlayerPrefs.SetInt("Time", (int)Network.time - 86400);
+        PlayerPrefs.SetInt("Time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 86400);
         EngineHost.Step(Play.Frame);
         Assert.Equal(4, PlayerPrefs.GetInt("countreward"));
         Assert.True(Play.Script<Image>("reward_on_4").enabled);
@@ -196,7 +196,7 @@ public class MenuTests
         Assert.Equal(9000, PlayerPrefs.GetInt("coin"));
 
         Play.Seconds(2);
-        PlayerPrefs.SetInt("Time", (int)Network.time - 86400);
+        PlayerPrefs.SetInt("Time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 86400);
         EngineHost.Step(Play.Frame);
         Assert.Equal(1, PlayerPrefs.GetInt("countreward"));
         Assert.False(Play.Script<Image>("reward_on_4").enabled);
