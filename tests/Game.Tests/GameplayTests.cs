@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -195,13 +194,7 @@ public class GameplayTests
         var bar = Play.Script<LevelBar>("level_crcl");
         bar.Fill_Speed = 5;
         bar.Level_Bar_Controller();
-        var printed = new StringWriter();
-        var console = Console.Out;
-        Console.SetOut(printed);
-        Step();
-        Step();
-        Console.SetOut(console);
-        Assert.Equal(1, printed.ToString().Split("delleted data").Length - 1);
+        Assert.Equal(1, Play.Printed(() => { Step(); Step(); }).Split("delleted data").Length - 1);
         Assert.True(Play.Shows("Level_Comp"));
         Assert.Equal(2, PlayerPrefs.GetInt("num_lock"));
         Manager.Next_level();
@@ -356,23 +349,22 @@ public class GameplayTests
 
         // The first rocket and the second target gone: the second rocket climbs, and a launcher
         // that finds one rocket steers it, all without an error.
-        var printed = new StringWriter();
-        var console = Console.Out;
-        Console.SetOut(printed);
         var wall = Play.Thing("Wall", 0, 0);
         wall.AddComponent<DestroyRocket>();
-        EngineHost.Touch(wall, rockets[0]);
-        UnityEngine.Object.Destroy(cars[1]);
-        Step();
-        Assert.True(rockets[0] == null);
-        var at = rockets[1].transform.position;
-        Step();
+        Vector3 at = default;
+        Assert.DoesNotContain("Exception", Play.Printed(() =>
+        {
+            EngineHost.Touch(wall, rockets[0]);
+            UnityEngine.Object.Destroy(cars[1]);
+            Step();
+            Assert.True(rockets[0] == null);
+            at = rockets[1].transform.position;
+            Step();
+        }));
         Assert.Equal(at.x, rockets[1].transform.position.x);
         Assert.Equal(at.y + 4 * Play.Frame, rockets[1].transform.position.y, 4);
         new GameObject("Launcher").AddComponent<Multiple_Rocket>();
-        Step();
-        Console.SetOut(console);
-        Assert.DoesNotContain("Exception", printed.ToString());
+        Assert.DoesNotContain("Exception", Play.Printed(Step));
 
         var charge = new GameObject("Rocket_btn").AddComponent<Rocket_Lazer_delay_enable>();
         charge.filling_rocket = charge.gameObject.AddComponent<Image>();
@@ -398,12 +390,7 @@ public class GameplayTests
 
         var bullet = Play.Thing("Enim_Bult_1", 0, -3);
         bullet.AddComponent<Enimy_Bulllt_Collsion>();
-        var printed = new StringWriter();
-        var console = Console.Out;
-        Console.SetOut(printed);
-        EngineHost.Touch(bullet, GameObject.Find("Player_1"));
-        Console.SetOut(console);
-        Assert.Contains("enter", printed.ToString());
+        Assert.Contains("enter", Play.Printed(() => EngineHost.Touch(bullet, GameObject.Find("Player_1"))));
 
         Play.Seconds(6.2f);
         var shot = EngineHost.Objects.Last(o => o.name == "Enim_fire_8(Clone)");

@@ -83,4 +83,15 @@ static class Play
     static GameObject Thing(GameObject prefab, float x, float y) { return UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 88.6f), Quaternion.identity); }
 
     public static GameObject Spawn(string prefab, float x, float y) { return Thing((GameObject)Resources.Load(prefab), x, y); }
+
+    // What the game prints while it acts.
+    public static string Printed(Action act)
+    {
+        var printed = new System.IO.StringWriter();
+        var console = Console.Out;
+        Console.SetOut(printed);
+        try { act(); }
+        finally { Console.SetOut(console); }
+        return printed.ToString();
+    }
 }
