@@ -116,7 +116,7 @@ public class Collision_Handler : MonoBehaviour
                 if (GetComponentInChildren<HealthBar>().nm == true)
                 {
                     Instantiate(Resources.Load("Explosion"), transform.position, transform.rotation);
-                    GameObject g = Instantiate(Resources.Load("coin_award"), transform.position, transform.rotation) as GameObject;
+                    Instantiate(Resources.Load("coin_award"), transform.position, transform.rotation);
                     GameObject.Find("Coin_Collect").GetComponent<AudioSource>().Play();
                     // Range with ints excludes 15, so the magnet and the bomb each drop with a 1
                     // in 15 chance.
@@ -127,7 +127,7 @@ public class Collision_Handler : MonoBehaviour
                     }
                     if (r == 1)
                     {
-                        GameObject bomb = Instantiate(Resources.Load("bomb"), transform.position, transform.rotation) as GameObject;
+                        Instantiate(Resources.Load("bomb"), transform.position, transform.rotation);
                     }
 
                     GetComponentInChildren<HealthBar>().nm = false;
@@ -245,7 +245,7 @@ public class Collision_Handler : MonoBehaviour
         if (other.gameObject.tag == "Laser_Lanch")
         {
             Instantiate(Resources.Load("Explosion"), transform.position, transform.rotation);
-            GameObject g = Instantiate(Resources.Load("coin_award"), transform.position, transform.rotation) as GameObject;
+            Instantiate(Resources.Load("coin_award"), transform.position, transform.rotation);
             GameObject.Find("Coin_Collect").GetComponent<AudioSource>().Play();
             if (this.gameObject.tag == "Big_Boss_1" || this.gameObject.tag == "Big_Boss_2")
             {

@@ -24,7 +24,6 @@ public class Enim_Rocket : MonoBehaviour
             rocket_smoke[i].GetComponent<SpriteRenderer>().enabled = false;
         }
 
-        int singl_index = Random.Range(0, rocket_smoke.Length);
         // Wraps the index before use, so an array of 3 shows 0, 1, 2, 0 and so on.
         if (_count >= rocket_smoke.Length)
         {

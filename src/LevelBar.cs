@@ -160,8 +160,7 @@ public class LevelBar : MonoBehaviour
             {
                 Time.timeScale = 0.2f;
                 GameManager.instance.Level_Com_Panel();
-                int current_lst = MainManue.Sellected_Level;
-                if (PlayerPrefs.GetInt("num_lock") <= current_lst)
+                if (PlayerPrefs.GetInt("num_lock") <= MainManue.Sellected_Level)
                 {
                     PlayerPrefs.SetInt("num_lock", PlayerPrefs.GetInt("num_lock") + 1);
                 }

@@ -31,7 +31,7 @@ public class Road_Eroow : MonoBehaviour
                 var rand = Random.Range(0, sideBuildings.Length);
                 // Quaternion is built from raw components rather than angles; Unity normalizes it
                 // into a fixed spawn rotation.
-                var test = Instantiate(sideBuildings[rand], Errow_pos[Random.Range(0, Errow_pos.Length)].position, new Quaternion(0, 0.0f, 179.906f, 0));
+                Instantiate(sideBuildings[rand], Errow_pos[Random.Range(0, Errow_pos.Length)].position, new Quaternion(0, 0.0f, 179.906f, 0));
                 delay = Random.Range(1, 3);
 
            

@@ -122,7 +122,6 @@ public class test_drag : MonoBehaviour {
                     }
 
                 }
-                float B = MainManue.Sellected_Level;
                 // Levels 40 to 50 fire every 0.05 s (20 shots/s). All other levels fire every 0.1
                 // s (10 shots/s).
                 if (MainManue.Sellected_Level < 5)
