@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 public class Boss_Life_Bar : MonoBehaviour {
     public static float life;
-    int num = 1;
 
     // Use this for initialization
     void Start()

@@ -24,8 +24,6 @@ public class Collision_Handler : MonoBehaviour
     /// </summary>
     static int Boss_fire_count;
 
-    int num;
-
     void Start()
     {
         if (this.gameObject.tag == "Big_Boss_1")

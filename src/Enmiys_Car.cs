@@ -11,7 +11,6 @@ public class Enmiys_Car : MonoBehaviour
     public GameObject[] Enim_car_list;
     public float delay;
     public float count;
-    float trgtposl;
     /// <summary>
     /// Upper bound for the Random.Range index into Enim_car_list; Start raises it per level band,
     /// e.g. level 12 gives 3 + 2 = 5 prefabs to choose from. It must stay at or below

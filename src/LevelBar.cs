@@ -15,7 +15,6 @@ public class LevelBar : MonoBehaviour
     public float Fill_Speed;
     public GameObject Boss_Life_Bar_Panel;
 
-    GameObject Collision_Script;
     // Start is called before the first frame update
     void Start()
     {

@@ -5,7 +5,6 @@ public class Road_Eroow : MonoBehaviour
     public Transform[] Errow_pos;
     public Transform[] Hurdels_pos;
     public GameObject[] Hurdels_Items;
-    Rigidbody rb;
 
     float delay = 2f;
 

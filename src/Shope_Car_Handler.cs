@@ -17,7 +17,6 @@ public class Shope_Car_Handler : MonoBehaviour
     public static int Sellected_car;
     public static int Sellected_two_bullt_with_car;
     public Text txt_ref;
-    private Text Coins_message;
 
     /// <summary>
     /// Car slot 1 to 5 whose three-bullet upgrade was last chosen; set only by

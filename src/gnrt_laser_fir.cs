@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class gnrt_laser_fir : MonoBehaviour
 {
-    float _delay_dur;
-
     void Start()
     {
         firm();

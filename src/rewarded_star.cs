@@ -9,8 +9,6 @@ public class rewarded_star : MonoBehaviour
 
     
 
-    GameObject[] gen_coin;
-
     int Coin_limt;
     // Use this for initialization
     void Start()
