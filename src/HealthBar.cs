@@ -20,7 +20,7 @@ public class HealthBar : MonoBehaviour
         health -= amount;
 
         // nm flags low health, meaning one more hit will reach zero or below.
-        if (health < 30f)
+        if (health < amount)
         {
             nm = true;
         }
