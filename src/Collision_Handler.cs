@@ -12,7 +12,7 @@ using Firebase.Analytics;
 public class Collision_Handler : MonoBehaviour
 {
 
-    private int scr;
+    private int score;
     /// <summary>
     /// Static count of player deaths across all handlers; the third death fails the level and
     /// resets it to 0.
@@ -100,9 +100,9 @@ public class Collision_Handler : MonoBehaviour
             }
             // Every player bullet hit adds one point, whatever this object's tag is, including
             // boss hits.
-            scr = PlayerPrefs.GetInt("score");
-            scr++;
-            PlayerPrefs.SetInt("score", scr);
+            score = PlayerPrefs.GetInt("score");
+            score++;
+            PlayerPrefs.SetInt("score", score);
 
             if (this.gameObject.tag == "enim_car_1")
             {

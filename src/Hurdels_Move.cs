@@ -5,13 +5,13 @@ public class Hurdels_Move : MonoBehaviour
     /// <summary>
     /// Static, so every hurdle shares the same push.
     /// </summary>
-    static float frc=200f; 
+    static float force=200f; 
     
     // Start is called before the first frame update
     void Start()
     {
         Rigidbody rg = GetComponent<Rigidbody>();
-        rg.AddForce(transform.up * frc);
+        rg.AddForce(transform.up * force);
     }
 
     public void OnBecameInvisible()

@@ -164,7 +164,7 @@ public class LevelBar : MonoBehaviour
                     PlayerPrefs.SetInt("num_lock", PlayerPrefs.GetInt("num_lock") + 1);
                 }
                 print("Level_bar    " + PlayerPrefs.GetInt("num_lock"));
-                delt();
+                Remove_Spawners();
                 // The win is handled once; the boss levels stop by hiding the bar.
                 enabled = false;
             }
@@ -176,7 +176,7 @@ public class LevelBar : MonoBehaviour
     /// <summary>
     /// Removes the spawner and road-arrow components so nothing new appears behind the win panel.
     /// </summary>
-    void delt()
+    void Remove_Spawners()
     {
         print("delleted data");
         

@@ -26,12 +26,12 @@ public class Magnet_coint_get : MonoBehaviour
 
         {
 
-            GameObject[] Coin_tag = GameObject.FindGameObjectsWithTag("Coin_Collect");
+            GameObject[] coins = GameObject.FindGameObjectsWithTag("Coin_Collect");
 
-            for (int i = 0; i <= Coin_tag.Length - 1; i++)
+            for (int i = 0; i <= coins.Length - 1; i++)
             {
 
-                if (GameObject.FindGameObjectWithTag("Player") != null) Coin_tag[i].transform.position = Vector3.MoveTowards(Coin_tag[i].transform.position, GameObject.FindGameObjectWithTag("Player").transform.position, 10 * Time.deltaTime);
+                if (GameObject.FindGameObjectWithTag("Player") != null) coins[i].transform.position = Vector3.MoveTowards(coins[i].transform.position, GameObject.FindGameObjectWithTag("Player").transform.position, 10 * Time.deltaTime);
 
             }
 

@@ -6,19 +6,19 @@ using UnityEngine;
 /// </summary>
 public class Multiple_Rocket : MonoBehaviour {
     public static GameObject Rocket;
-    GameObject[] rct;
-    GameObject[] enms;
+    GameObject[] rockets;
+    GameObject[] enemies;
 
     // Use this for initialization
     void Start()
     {
-        rct = GameObject.FindGameObjectsWithTag("Rocket_Lanch");
+        rockets = GameObject.FindGameObjectsWithTag("Rocket_Lanch");
 
         // FindGameObjectsWithTag returns an empty array rather than null when nothing matches, so
-        // enms is always set here.
+        // enemies is always set here.
         if (GameObject.FindGameObjectsWithTag("enim_car_1") != null)
         {
-            enms = GameObject.FindGameObjectsWithTag("enim_car_1");
+            enemies = GameObject.FindGameObjectsWithTag("enim_car_1");
         }
     }
 
@@ -29,43 +29,43 @@ public class Multiple_Rocket : MonoBehaviour {
         // are left out.
         if (GameObject.FindGameObjectWithTag("Rocket_Lanch") != null)
         {
-            print("arrr:= " + enms.Length);
-            print("arrr2:= " + rct.Length);
+            print("arrr:= " + enemies.Length);
+            print("arrr2:= " + rockets.Length);
 
-            if (enms.Length != 0 && rct.Length != 0)
+            if (enemies.Length != 0 && rockets.Length != 0)
             {
                 print("IFIF");
-                if (enms[0] != null && rct[0] != null)
+                if (enemies[0] != null && rockets[0] != null)
                 {
-                    rct[0].transform.position = Vector3.MoveTowards(rct[0].transform.position, enms[0].transform.position, 4 * Time.deltaTime);
+                    rockets[0].transform.position = Vector3.MoveTowards(rockets[0].transform.position, enemies[0].transform.position, 4 * Time.deltaTime);
                 }
-                if (rct[0] != null)
+                if (rockets[0] != null)
                 {
                     // When the target exists, this upward step runs after the homing step, so the
                     // rocket homes and climbs in the same frame. The second rocket does the same.
-                    rct[0].transform.position = new Vector3(rct[0].transform.position.x, rct[0].transform.position.y + 4 * Time.deltaTime, rct[0].transform.position.z);
+                    rockets[0].transform.position = new Vector3(rockets[0].transform.position.x, rockets[0].transform.position.y + 4 * Time.deltaTime, rockets[0].transform.position.z);
                 }
             }
-            else if (rct.Length != 0 && rct[0] != null)
+            else if (rockets.Length != 0 && rockets[0] != null)
             {
-                rct[0].transform.position = new Vector3(rct[0].transform.position.x, rct[0].transform.position.y + 4 * Time.deltaTime, rct[0].transform.position.z);
+                rockets[0].transform.position = new Vector3(rockets[0].transform.position.x, rockets[0].transform.position.y + 4 * Time.deltaTime, rockets[0].transform.position.z);
             }
 
-            if (enms.Length > 1 && rct.Length > 1)
+            if (enemies.Length > 1 && rockets.Length > 1)
             {
                 print("IFIF");
-                if (enms[1] != null && rct[1] != null)
+                if (enemies[1] != null && rockets[1] != null)
                 {
-                    rct[1].transform.position = Vector3.MoveTowards(rct[1].transform.position, enms[1].transform.position, 4 * Time.deltaTime);
+                    rockets[1].transform.position = Vector3.MoveTowards(rockets[1].transform.position, enemies[1].transform.position, 4 * Time.deltaTime);
                 }
-                if (rct[1] != null)
+                if (rockets[1] != null)
                 {
-                    rct[1].transform.position = new Vector3(rct[1].transform.position.x, rct[1].transform.position.y + 4 * Time.deltaTime, rct[1].transform.position.z);
+                    rockets[1].transform.position = new Vector3(rockets[1].transform.position.x, rockets[1].transform.position.y + 4 * Time.deltaTime, rockets[1].transform.position.z);
                 }
             }
-            else if (rct.Length > 1 && rct[1] != null)
+            else if (rockets.Length > 1 && rockets[1] != null)
             {
-                rct[1].transform.position = new Vector3(rct[1].transform.position.x, rct[1].transform.position.y + 4 * Time.deltaTime, rct[1].transform.position.z);
+                rockets[1].transform.position = new Vector3(rockets[1].transform.position.x, rockets[1].transform.position.y + 4 * Time.deltaTime, rockets[1].transform.position.z);
             }
         }
     }

@@ -4,14 +4,14 @@ public class Player_Bullt_Force : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        Rigidbody movement = GetComponent<Rigidbody>();
+        Rigidbody body = GetComponent<Rigidbody>();
 
         // A single upward push of 800 at spawn; after that the bullet's speed is left to the
         // physics engine.
-        movement.AddForce(transform.up * 800);
+        body.AddForce(transform.up * 800);
 
 
-        print("player_bullt_speed:" +movement);
+        print("player_bullt_speed:" +body);
 
 
 

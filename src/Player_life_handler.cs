@@ -4,7 +4,7 @@ public class Player_life_handler : MonoBehaviour
     public static Player_life_handler instance;
 
     public GameObject[] Life_payer;
-    int lngth;
+    int lives;
    
     // Use this for initialization
     void Start()
@@ -15,24 +15,24 @@ public class Player_life_handler : MonoBehaviour
         }
 
 
-        lngth = Life_payer.Length;
+        lives = Life_payer.Length;
 
     }
     /// <summary>
-    /// Each call removes one life: every icon is hidden, then only the first lngth minus one are
-    /// shown again. At zero, lngth goes negative and nothing is shown.
+    /// Each call removes one life: every icon is hidden, then only the first lives minus one are
+    /// shown again. At zero, lives goes negative and nothing is shown.
     /// </summary>
     public void Player_Life_Handler()
     {
-        for (int i = 0; i < lngth; i++)
+        for (int i = 0; i < lives; i++)
         {
             Life_payer[i].SetActive(false);
         }
 
-        print("Life" + lngth);
-        lngth = lngth - 1;
+        print("Life" + lives);
+        lives = lives - 1;
 
-        for (int i = 0; i < lngth; i++)
+        for (int i = 0; i < lives; i++)
         {
             Life_payer[i].SetActive(true);
         }

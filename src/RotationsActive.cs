@@ -27,15 +27,15 @@ public class RotationsActive : MonoBehaviour
 
                 if (GameObject.FindGameObjectsWithTag("enim_car_1") != null)
                 {
-                    var enms = GameObject.FindGameObjectsWithTag("enim_car_1");
+                    var enemies = GameObject.FindGameObjectsWithTag("enim_car_1");
 
-                    for (int i = 0; i < enms.Length; i++)
+                    for (int i = 0; i < enemies.Length; i++)
                     {
                         // Destroy is deferred until the end of the frame, so the enemy's position
                         // can still be read on the next line to place the blast.
-                        Destroy(enms[i]);
+                        Destroy(enemies[i]);
 
-                        Instantiate(Resources.Load("Enim_Blast"), enms[i].transform.position, transform.rotation);
+                        Instantiate(Resources.Load("Enim_Blast"), enemies[i].transform.position, transform.rotation);
                     }
                 }
             }
