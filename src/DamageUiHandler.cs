@@ -3,13 +3,13 @@ using UnityEngine;
 public class DamageUiHandler : MonoBehaviour
 {
     public GameObject[] currCarUI;
-    int indx;
+    int index;
 
     // Use this for initialization
     void Start()
     {
         // Starts at -1 so the first UpdateDamage in Start shows element 0.
-        indx = -1;
+        index = -1;
         UpdateDamage();
     }
 
@@ -19,13 +19,13 @@ public class DamageUiHandler : MonoBehaviour
         {
             currCarUI[i].SetActive(false);
         }
-        indx++;
+        index++;
         // Only the first three damage states are shown; after that every element stays hidden.
-        if (indx < 3)
+        if (index < 3)
         {
-            currCarUI[indx].SetActive(true);
+            currCarUI[index].SetActive(true);
         }
-        print("Change Car Shape == " + indx);
+        print("Change Car Shape == " + index);
     }
 
     // Update is called once per frame
