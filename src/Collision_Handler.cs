@@ -283,10 +283,10 @@ public class Collision_Handler : MonoBehaviour
     {
         Destroy(GameObject.Find("enimeys_Car_items").GetComponent<Enmiys_Car>());
         Destroy(GameObject.Find("Road_errow").GetComponent<Road_Eroow>());
-        GameObject[] gameObjectArray = GameObject.FindGameObjectsWithTag("Enim_Rocket");
-        for (int i = 0; i < gameObjectArray.Length; ++i)
+        GameObject[] rockets = GameObject.FindGameObjectsWithTag("Enim_Rocket");
+        for (int i = 0; i < rockets.Length; ++i)
         {
-            Destroy(gameObjectArray[i]);
+            Destroy(rockets[i]);
         }
         // Enemy cars are cleared only when no Big_Boss_1 is present.
         if (GameObject.FindWithTag("Big_Boss_1") != null)
@@ -296,10 +296,10 @@ public class Collision_Handler : MonoBehaviour
         }
         else
         {
-            GameObject[] gameObjectArrays = GameObject.FindGameObjectsWithTag("enim_car_1");
-            for (int i = 0; i < gameObjectArrays.Length; ++i)
+            GameObject[] cars = GameObject.FindGameObjectsWithTag("enim_car_1");
+            for (int i = 0; i < cars.Length; ++i)
             {
-                Destroy(gameObjectArrays[i]);
+                Destroy(cars[i]);
             }
         }
         Time.timeScale = 0.1F;
