@@ -4,7 +4,6 @@ using UnityEngine.UI;
 
 public class Daily_Base_Reward : MonoBehaviour
 {
-    double time;
     double temptime;
     int day;
     // Use this for initialization
@@ -36,7 +35,7 @@ public class Daily_Base_Reward : MonoBehaviour
     void Update()
     {
         // The stored time is an int, so fractions of a second are dropped.
-        temptime = time = PlayerPrefs.GetInt("Time");
+        temptime = PlayerPrefs.GetInt("Time");
 
         temptime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - temptime;
 
